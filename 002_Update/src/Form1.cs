@@ -1,0 +1,92 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using System.Net;
+using System.Text;
+namespace Update
+{
+    public partial class Form1
+    {
+        private IContainer components = null;
+        private int ArrCount = 0;
+        String[] ArrUrl;
+        private bool finished = false;
+        public Form1()
+        {
+            //
+            // The InitializeComponent() call is required for Windows Forms designer support.
+            //
+            InitializeComponent();
+
+            byte[] Buffer = new byte[38192];   //申请字节数组空间
+            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create("http://203.0.113.10:8011/UpdateWater/Filelist.txt");    //创建自己的HttpWebRequest对象
+            HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();    //获取Response对象
+            System.IO.Stream httpResponseStream = httpResponse.GetResponseStream();   //获取响应字节流
+            int i = 0, n;   //读入字节
+            while (i < Buffer.Length && (n = httpResponseStream.Read(Buffer, i, Buffer.Length - i)) > 0) i += n;
+            string Str = Encoding.Default.GetString(Buffer, 0, i);   //把字节类型转换为字符类型
+            httpResponseStream.Close();
+            ArrUrl = Str.ToString().Split('#');
+            ArrCount = ArrUrl.Length - 1;
+            timer1.Interval = 20;     //初始化定时器
+            timer1.Start();      //启动定时器
+        }
+
+        void timer1_Tick(object sender, EventArgs e)
+        {
+            if (int.Parse((progressBar1.Value).ToString()) < 100)
+            {
+                progressBar1.Value += 1;
+                if (progressBar1.Value == 1)
+                {
+                    int i = (ArrCount + 1) / 2;
+                    label1.Text = "总共需要更新" + i.ToString() + "个文件";
+                }
+                for (int j = 0; j < (ArrCount + 1) / 2; j++)
+                {
+                    if (progressBar1.Value == 100 / ((ArrCount + 1) / 2 + 1) * (j + 1))
+                    {
+                        int n = j + 1;
+                        label1.Text = "正在更新第" + n.ToString() + "个文件";
+                        timer1.Stop();     //更换文件暂停进度条
+                        String[] Arry = ArrUrl[2 * j + 1].ToString().Split('/');
+                        if (Arry.Length > 1)
+                        {
+                            String Aa = Arry[0].ToString();
+                            if (!System.IO.Directory.Exists(Application.StartupPath + "\\\\" + Aa.ToString()))
+                            {
+                                System.IO.Directory.CreateDirectory(Application.StartupPath + "\\\\" + Aa.ToString().Trim());
+                            }
+                        }
+                        DowmLoadFile Dlfile = new DowmLoadFile();
+                        Dlfile.Download_File(ArrUrl[2 * j].ToString(), Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim());
+                        timer1.Start();      //继续进度条
+                    }
+                }
+                if (progressBar1.Value == 90)
+                {
+                    label1.Text = "升级成功";
+                }
+            }
+            else
+            {
+                finished = true;
+                System.Diagnostics.Process.Start(Application.StartupPath + "/玛克水印软件.exe");
+                Application.Exit();
+            }
+        }
+
+        private void Frm_PicDetail_FormClosing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (finished)
+            {
+                return;
+            }
+            label1.Text = "升级操作被取消";
+            System.Diagnostics.Process.Start(Application.StartupPath + "/玛克水印软件.exe");
+            Application.Exit();
+        }
+    }
+
+}
