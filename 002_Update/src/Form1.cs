@@ -20,7 +20,7 @@ namespace Update
             InitializeComponent();
 
             byte[] Buffer = new byte[38192];   //申请字节数组空间
-            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create("http://203.0.113.10:8011/UpdateWater/Filelist.txt");    //创建自己的HttpWebRequest对象
+            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["FilelistUrl"]);    //创建自己的HttpWebRequest对象
             HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();    //获取Response对象
             System.IO.Stream httpResponseStream = httpResponse.GetResponseStream();   //获取响应字节流
             int i = 0, n;   //读入字节
@@ -84,6 +84,7 @@ namespace Update
                 return;
             }
             label1.Text = "升级操作被取消";
+            finished = true;     //Application.Exit 会再次引发 Closing 事件
             System.Diagnostics.Process.Start(Application.StartupPath + "/玛克水印软件.exe");
             Application.Exit();
         }
