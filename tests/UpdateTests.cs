@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -54,6 +55,63 @@ namespace Update.Tests
             Assert.Equal("升级操作被取消", label.Text);
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, "a.txt")));
             AssertMainProgramStarted();
+        }
+
+        [Fact]
+        public void UnreachableFilelistShowsFailureAndClosingStartsMainProgram()
+        {
+            // The stand-in server answers 404 for the file list while it is moved away.
+            string list = Path.Combine(Served, "Filelist.txt");
+            File.Move(list, list + ".away");
+            try
+            {
+                var form = new Form1();
+                var label = form.Controls["label1"];
+                string shown = null;
+                form.Shown += (s, e) => { shown = label.Text; form.Close(); };
+
+                Application.Run(form);
+
+                Assert.Equal("升级失败", shown);
+                AssertMainProgramStarted();
+            }
+            finally
+            {
+                File.Move(list + ".away", list);
+            }
+        }
+
+        [Fact]
+        public void FailedDownloadStopsUpdateWithoutStartingMainProgram()
+        {
+            // A folder where the first listed file goes: the download fails, Download_File shows its message box.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "a.txt"));
+            try
+            {
+                var form = new Form1();
+                var label = form.Controls["label1"];
+                var texts = new List<string>();
+                label.TextChanged += (s, e) =>
+                {
+                    texts.Add(label.Text);
+                    if (label.Text == "升级失败") form.BeginInvoke((MethodInvoker)form.Close);
+                };
+                var boxCloser = new System.Windows.Forms.Timer { Interval = 100 };
+                boxCloser.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray()) box.Close(); };
+                boxCloser.Start();
+
+                Application.Run(form);
+                boxCloser.Stop();
+
+                Assert.Equal(new[] { "总共需要更新2个文件", "正在更新第1个文件", "升级失败" }, texts);
+                Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "data")));
+                Thread.Sleep(1000);
+                Assert.False(File.Exists(Log), "the main program started after a failed download");
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(Application.StartupPath, "a.txt"));
+            }
         }
     }
 }

@@ -20,15 +20,23 @@ namespace Update
             InitializeComponent();
 
             byte[] Buffer = new byte[38192];   //申请字节数组空间
-            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["FilelistUrl"]);    //创建自己的HttpWebRequest对象
-            HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();    //获取Response对象
-            System.IO.Stream httpResponseStream = httpResponse.GetResponseStream();   //获取响应字节流
-            int i = 0, n;   //读入字节
-            while (i < Buffer.Length && (n = httpResponseStream.Read(Buffer, i, Buffer.Length - i)) > 0) i += n;
-            string Str = Encoding.Default.GetString(Buffer, 0, i);   //把字节类型转换为字符类型
-            httpResponseStream.Close();
-            ArrUrl = Str.ToString().Split('#');
-            ArrCount = ArrUrl.Length - 1;
+            try
+            {
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["FilelistUrl"]);    //创建自己的HttpWebRequest对象
+                HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();    //获取Response对象
+                System.IO.Stream httpResponseStream = httpResponse.GetResponseStream();   //获取响应字节流
+                int i = 0, n;   //读入字节
+                while (i < Buffer.Length && (n = httpResponseStream.Read(Buffer, i, Buffer.Length - i)) > 0) i += n;
+                string Str = Encoding.Default.GetString(Buffer, 0, i);   //把字节类型转换为字符类型
+                httpResponseStream.Close();
+                ArrUrl = Str.ToString().Split('#');
+                ArrCount = ArrUrl.Length - 1;
+            }
+            catch (WebException)
+            {
+                label1.Text = "升级失败";     //取不到文件列表：不启动定时器，关闭窗口时启动主程序
+                return;
+            }
             timer1.Interval = 20;     //初始化定时器
             timer1.Start();      //启动定时器
         }
@@ -50,17 +58,28 @@ namespace Update
                         int n = j + 1;
                         label1.Text = "正在更新第" + n.ToString() + "个文件";
                         timer1.Stop();     //更换文件暂停进度条
+                        if (!Path.GetFullPath(Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim()).StartsWith(Path.GetFullPath(Application.StartupPath + "//"), StringComparison.Ordinal))
+                        {
+                            finished = true;     //文件不在程序目录之内：停止升级，不启动主程序
+                            label1.Text = "升级失败";
+                            return;
+                        }
                         String[] Arry = ArrUrl[2 * j + 1].ToString().Split('/');
                         if (Arry.Length > 1)
                         {
-                            String Aa = Arry[0].ToString();
+                            String Aa = String.Join("/", Arry, 0, Arry.Length - 1);
                             if (!System.IO.Directory.Exists(Application.StartupPath + "\\\\" + Aa.ToString()))
                             {
                                 System.IO.Directory.CreateDirectory(Application.StartupPath + "\\\\" + Aa.ToString().Trim());
                             }
                         }
                         DowmLoadFile Dlfile = new DowmLoadFile();
-                        Dlfile.Download_File(ArrUrl[2 * j].ToString(), Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim());
+                        if (!Dlfile.Download_File(ArrUrl[2 * j].ToString(), Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim()))
+                        {
+                            finished = true;     //下载失败：停止升级，不启动只更新了一部分的主程序
+                            label1.Text = "升级失败";
+                            return;
+                        }
                         timer1.Start();      //继续进度条
                     }
                 }
