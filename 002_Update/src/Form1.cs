@@ -58,14 +58,10 @@ namespace Update
                         int n = j + 1;
                         label1.Text = "正在更新第" + n.ToString() + "个文件";
                         timer1.Stop();     //更换文件暂停进度条
-                        if (!Path.GetFullPath(Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim()).StartsWith(Path.GetFullPath(Application.StartupPath + "//"), StringComparison.Ordinal))
-                        {
-                            finished = true;     //文件不在程序目录之内：停止升级，不启动主程序
-                            label1.Text = "升级失败";
-                            return;
-                        }
+                        String LocalFile = Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim();
+                        bool Inside = Path.GetFullPath(LocalFile).StartsWith(Path.GetFullPath(Application.StartupPath + "//"), StringComparison.Ordinal);   //文件须在程序目录之内
                         String[] Arry = ArrUrl[2 * j + 1].ToString().Split('/');
-                        if (Arry.Length > 1)
+                        if (Inside && Arry.Length > 1)
                         {
                             String Aa = String.Join("/", Arry, 0, Arry.Length - 1);
                             if (!System.IO.Directory.Exists(Application.StartupPath + "\\\\" + Aa.ToString()))
@@ -74,9 +70,9 @@ namespace Update
                             }
                         }
                         DowmLoadFile Dlfile = new DowmLoadFile();
-                        if (!Dlfile.Download_File(ArrUrl[2 * j].ToString(), Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim()))
+                        if (!Inside || !Dlfile.Download_File(ArrUrl[2 * j].ToString(), LocalFile))
                         {
-                            finished = true;     //下载失败：停止升级，不启动只更新了一部分的主程序
+                            finished = true;     //文件不在程序目录之内或下载失败：停止升级，不启动只更新了一部分的主程序
                             label1.Text = "升级失败";
                             return;
                         }
