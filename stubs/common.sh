@@ -1,7 +1,7 @@
 # Sourced by the start and test scripts: places the stand-in main program and serves the stand-in update server.
 stubs=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 # The main program's file name, as Form1.cs starts it.
-main_name=$(sed -n 's|.*Process.Start(Application.StartupPath + "/\([^"]*\)").*|\1|p' "$stubs/../002_Update/src/Form1.cs" | head -n 1)
+main_name=$(sed -n 's|.*Process.Start(Application.StartupPath + "/\([^"]*\)").*|\1|p' "$stubs/../Update/Form1.cs" | head -n 1)
 
 place_main() {
   cp "$stubs/main-program.sh" "$1/$main_name"

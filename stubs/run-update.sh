@@ -2,8 +2,8 @@
 # Starts the updater against the stand-in update server, with the stand-in main program beside it.
 set -eu
 . "$(dirname "$0")/common.sh"
-bin=$stubs/../002_Update/src/bin/Debug/net48
-dotnet build -nologo -v q "$stubs/../002_Update/src/Update.csproj"
+bin=$stubs/../Update/bin/Debug/net48
+dotnet build -nologo -v q "$stubs/../Update/Update.csproj"
 place_main "$bin"
 start_server
 MONO_IOMAP=all mono "$bin/Update.exe"
