@@ -16,7 +16,7 @@ namespace 表达式图像程序.Tests
 		[Fact]
 		public void HelpButtonOpensOneHelpWindowUntilItIsClosed()
 		{
-			var main = new Form();
+			var main = new Form1();
 			main.Show();
 			var button = (Button)main.Controls["button1"];
 
@@ -28,7 +28,7 @@ namespace 表达式图像程序.Tests
 			Assert.Same(help, Assert.Single(HelpWindows()));
 
 			help.Close();
-			Assert.False(Form.pictureHelpCreated);
+			Assert.False(Form1.pictureHelpCreated);
 
 			button.PerformClick();
 			Assert.Single(HelpWindows()).Close();

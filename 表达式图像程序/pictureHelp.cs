@@ -170,15 +170,15 @@ namespace 表达式图像程序
 
 		/// <summary>
 		/// Clearing the flag lets the main window create a new help window next time instead of
-		/// reusing this closed one; Form here is the main window class, not the base type.
+		/// reusing this closed one.
 		/// </summary>
 		private void pictureHelp_Closed(object sender, System.EventArgs e)
 		{
 			//点击帮助窗口的关闭窗口按钮，则改变form1的pictureHelpCreated的标志
-			Form.pictureHelpCreated = false;
+			Form1.pictureHelpCreated = false;
 			// Returns focus to the main window, which otherwise may stay behind other windows
 			// after this one closes.
-			Form.form1.Activate();		//激活form1
+			Form1.form1.Activate();		//激活form1
 		}
 		#endregion
 	}

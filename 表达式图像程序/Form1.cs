@@ -8,12 +8,12 @@ namespace 表达式图像程序
 	/// <summary>
 	/// 主窗口，程序从这里开始运行
 	/// </summary>
-	public class Form : System.Windows.Forms.Form
+	public class Form1 : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// 正在运行的主窗口，帮助窗口关闭时激活它
 		/// </summary>
-		public static Form form1;
+		public static Form1 form1;
 		/// <summary>
 		/// 帮助窗口已经打开时为 true，这时不再打开第二个帮助窗口
 		/// </summary>
@@ -26,7 +26,7 @@ namespace 表达式图像程序
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		public Form()
+		public Form1()
 		{
 			//
 			// Windows 窗体设计器支持所必需的
@@ -64,12 +64,12 @@ namespace 表达式图像程序
 			this.button1.Text = "帮助";
 			this.button1.Click += new System.EventHandler(this.button1_Click);
 			// 
-			// Form
+			// Form1
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
 			this.ClientSize = new System.Drawing.Size(640, 480);
 			this.Controls.Add(this.button1);
-			this.Name = "Form";
+			this.Name = "Form1";
 			this.Text = "表达式图像程序";
 			this.ResumeLayout(false);
 
@@ -81,7 +81,7 @@ namespace 表达式图像程序
 		[STAThread]
 		static void Main()
 		{
-			Application.Run(new Form());
+			Application.Run(new Form1());
 		}
 
 		#region 窗体事件处理函数
