@@ -69,7 +69,7 @@ namespace Update
                                 System.IO.Directory.CreateDirectory(Application.StartupPath + "\\\\" + Aa.ToString().Trim());
                             }
                         }
-                        DowmLoadFile Dlfile = new DowmLoadFile();
+                        DownloadFile Dlfile = new DownloadFile();
                         if (!Inside || !Dlfile.Download_File(ArrUrl[2 * j].ToString(), LocalFile))
                         {
                             finished = true;     //文件不在程序目录之内或下载失败：停止升级，不启动只更新了一部分的主程序

@@ -4,29 +4,26 @@ using System.Net;
 
 namespace Update
 {
-    class DowmLoadFile
+    class DownloadFile
     {
         // 下载文件 
         // remotefile : 远程文件名 
         // localfile ： 本地保存文件名 
         public bool Download_File(string remotefile, string localfile)
         {
-            bool result = true;
             Stream rstream = null;
             FileStream fstream = null;
             try
             {
                 if (remotefile.IndexOf("http://") == -1) remotefile = "http://" + remotefile;
-                HttpWebRequest ans = (HttpWebRequest)WebRequest.Create(remotefile);
-                HttpWebResponse wsp = (HttpWebResponse)ans.GetResponse();
-                rstream = wsp.GetResponseStream();
-                long totalDownloadedByte = wsp.ContentLength; //返回文件长度
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(remotefile);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                rstream = response.GetResponseStream();
                 fstream = new FileStream(localfile, FileMode.Create, FileAccess.ReadWrite);
 
                 int bufferSize = 1024;
                 byte[] btBufferRemote = new byte[bufferSize + 1];
-                int currentByte = 0;
-                currentByte = rstream.Read(btBufferRemote, 0, bufferSize);
+                int currentByte = rstream.Read(btBufferRemote, 0, bufferSize);
 
                 while (currentByte > 0)
                 {
@@ -38,15 +35,14 @@ namespace Update
             catch (Exception e)
             {
                 System.Windows.Forms.MessageBox.Show(e.Message);
-                result = false;
-                return result;
+                return false;
             }
             finally
             {
                 if (rstream != null) rstream.Close();
                 if (fstream != null) fstream.Close();
             }
-            return result;
+            return true;
         }
     }
 }
