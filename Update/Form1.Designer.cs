@@ -72,7 +72,7 @@ namespace Update
         	this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         	this.Text = "码克水印软件-升级程序";
         	this.TopMost = true;
-        	this.Closing += new System.ComponentModel.CancelEventHandler(this.Frm_PicDetail_FormClosing);
+        	this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
         	this.ResumeLayout(false);
         	this.PerformLayout();
         }

@@ -27,9 +27,9 @@ namespace Update
                 System.IO.Stream httpResponseStream = httpResponse.GetResponseStream();   //获取响应字节流
                 int i = 0, n;   //读入字节
                 while (i < Buffer.Length && (n = httpResponseStream.Read(Buffer, i, Buffer.Length - i)) > 0) i += n;
-                string Str = Encoding.Default.GetString(Buffer, 0, i);   //把字节类型转换为字符类型
+                string Filelist = Encoding.Default.GetString(Buffer, 0, i);   //把字节类型转换为字符类型
                 httpResponseStream.Close();
-                ArrUrl = Str.ToString().Split('#');
+                ArrUrl = Filelist.Split('#');
                 ArrCount = ArrUrl.Length - 1;
             }
             catch (WebException)
@@ -43,34 +43,32 @@ namespace Update
 
         void timer1_Tick(object sender, EventArgs e)
         {
-            if (int.Parse((progressBar1.Value).ToString()) < 100)
+            if (progressBar1.Value < progressBar1.Maximum)
             {
                 progressBar1.Value += 1;
                 if (progressBar1.Value == 1)
                 {
-                    int i = (ArrCount + 1) / 2;
-                    label1.Text = "总共需要更新" + i.ToString() + "个文件";
+                    label1.Text = "总共需要更新" + ((ArrCount + 1) / 2) + "个文件";
                 }
                 for (int j = 0; j < (ArrCount + 1) / 2; j++)
                 {
-                    if (progressBar1.Value == 100 / ((ArrCount + 1) / 2 + 1) * (j + 1))
+                    if (progressBar1.Value == progressBar1.Maximum / ((ArrCount + 1) / 2 + 1) * (j + 1))
                     {
-                        int n = j + 1;
-                        label1.Text = "正在更新第" + n.ToString() + "个文件";
+                        label1.Text = "正在更新第" + (j + 1) + "个文件";
                         timer1.Stop();     //更换文件暂停进度条
-                        String LocalFile = Application.StartupPath + "//" + ArrUrl[2 * j + 1].ToString().Trim();
+                        String LocalFile = Application.StartupPath + "//" + ArrUrl[2 * j + 1].Trim();
                         bool Inside = Path.GetFullPath(LocalFile).StartsWith(Path.GetFullPath(Application.StartupPath + "//"), StringComparison.Ordinal);   //文件须在程序目录之内
-                        String[] Arry = ArrUrl[2 * j + 1].ToString().Split('/');
-                        if (Inside && Arry.Length > 1)
+                        String[] PathParts = ArrUrl[2 * j + 1].Split('/');
+                        if (Inside && PathParts.Length > 1)
                         {
-                            String Aa = String.Join("/", Arry, 0, Arry.Length - 1);
-                            if (!System.IO.Directory.Exists(Application.StartupPath + "\\\\" + Aa.ToString()))
+                            String Folder = String.Join("/", PathParts, 0, PathParts.Length - 1);
+                            if (!System.IO.Directory.Exists(Application.StartupPath + "\\\\" + Folder))
                             {
-                                System.IO.Directory.CreateDirectory(Application.StartupPath + "\\\\" + Aa.ToString().Trim());
+                                System.IO.Directory.CreateDirectory(Application.StartupPath + "\\\\" + Folder.Trim());
                             }
                         }
                         DownloadFile Dlfile = new DownloadFile();
-                        if (!Inside || !Dlfile.Download_File(ArrUrl[2 * j].ToString(), LocalFile))
+                        if (!Inside || !Dlfile.Download_File(ArrUrl[2 * j], LocalFile))
                         {
                             finished = true;     //文件不在程序目录之内或下载失败：停止升级，不启动只更新了一部分的主程序
                             label1.Text = "升级失败";
@@ -92,7 +90,7 @@ namespace Update
             }
         }
 
-        private void Frm_PicDetail_FormClosing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (finished)
             {
